@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+
+namespace uninstall
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            Console.WriteLine("starting app");
+            rununinstall(ProcessCommandLineArgument(args));
+        }
+        static void uninstall(string pid)
+        {
+            Process uninst = new Process();
+
+            uninst.StartInfo.FileName = "msiexec.exe";
+            uninst.StartInfo.Arguments = "/x \"" + pid.Replace("\"", "") + "\" /q";
+            uninst.Start();
+
+            uninst.WaitForExit();
+        }
+        static void rununinstall(IEnumerable<string> pids)
+        {
+            foreach (string pid in pids)
+            {
+                uninstall(pid);
+                Console.WriteLine("Uninstalling {0}", pid);
+                Thread.Sleep(1000);
+            }
+        }
+        static IEnumerable<string> ProcessCommandLineArgument(IEnumerable<string> CommandLineArgument)
+        {
+            string singleArg = CommandLineArgument.ElementAt(0);
+            string[] pids = singleArg.Split(',');
+            return pids;
+        }
+    }
+
+}
