@@ -13,30 +13,30 @@ namespace uninstall
             Console.WriteLine("starting app");
             rununinstall(ProcessCommandLineArgument(args));
         }
-        static void uninstall(string pid)
+        static void uninstall(string productCode)
         {
             Process uninst = new Process();
 
             uninst.StartInfo.FileName = "msiexec.exe";
-            uninst.StartInfo.Arguments = "/x \"" + pid.Replace("\"", "") + "\" /q";
+            uninst.StartInfo.Arguments = "/x \"" + productCode.Replace("\"", "") + "\" /q";
             uninst.Start();
 
             uninst.WaitForExit();
         }
-        static void rununinstall(IEnumerable<string> pids)
+        static void rununinstall(IEnumerable<string> productCodes)
         {
-            foreach (string pid in pids)
+            foreach (string productCode in productCodes)
             {
-                uninstall(pid);
-                Console.WriteLine("Uninstalling {0}", pid);
+                uninstall(productCode);
+                Console.WriteLine("Uninstalling {0}", productCode);
                 Thread.Sleep(1000);
             }
         }
         static IEnumerable<string> ProcessCommandLineArgument(IEnumerable<string> CommandLineArgument)
         {
             string singleArg = CommandLineArgument.ElementAt(0);
-            string[] pids = singleArg.Split(',');
-            return pids;
+            string[] productCodes = singleArg.Split(',');
+            return productCodes;
         }
     }
 
