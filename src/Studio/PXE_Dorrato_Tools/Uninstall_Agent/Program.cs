@@ -35,8 +35,7 @@ namespace uninstall
         static IEnumerable<string> ProcessCommandLineArgument(IEnumerable<string> CommandLineArgument)
         {
             string singleArg = CommandLineArgument.ElementAt(0);
-            string[] productCodes = singleArg.Split(',');
-            return productCodes;
+            return singleArg.Split(',');
         }
     }
 
